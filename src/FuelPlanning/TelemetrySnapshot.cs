@@ -253,7 +253,7 @@ namespace FuelPlanning
             try
             {
                 // If d.A throws, the compound is left as an empty string.
-                FrontTireCompound = d.A(telemetry.mVehicles[rF2SMMonitor.MainForm.IDselezionato].mFrontTireCompoundName);
+                FrontTireCompound = rF2SMMonitor.StringConverter.rf2StringUndamaged(telemetry.mVehicles[rF2SMMonitor.MainForm.IDselezionato].mFrontTireCompoundName);
             }
             catch
             {
@@ -262,7 +262,7 @@ namespace FuelPlanning
 
             try
             {
-                RearTireCompound = d.A(telemetry.mVehicles[rF2SMMonitor.MainForm.IDselezionato].mRearTireCompoundName);
+                RearTireCompound = rF2SMMonitor.StringConverter.rf2StringUndamaged(telemetry.mVehicles[rF2SMMonitor.MainForm.IDselezionato].mRearTireCompoundName);
             }
             catch
             {

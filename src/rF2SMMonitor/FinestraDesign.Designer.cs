@@ -98,7 +98,7 @@ namespace rF2SMMonitor
         {
             string r = textBoxCampionato.Text.Replace(Resources2.s(), Resources2.B());
             if (r == Resources2.a()) { return; }
-            r = rF2HUD.Calendario.MakeValidFileName(r);
+            r = Program.MakeValidFileName(r);
             string path = global::System.IO.Path.Combine(global::System.IO.Path.GetDirectoryName(global::System.Windows.Forms.Application.ExecutablePath), Resources2.r() + r + Resources2.S());
             if (!global::System.IO.File.Exists(path))
             {

@@ -762,7 +762,7 @@ namespace rF2SMMonitor
 				{
 		      conv = conv + "\n";
 		  		}
-				semprepresente[i] = semprepresente[i].Replace(";", ",");
+				semprepresente[i] = semprepresente[i].Replace(",", ";");
 		  		conv = conv + semprepresente[i];
             }
             try
@@ -787,7 +787,7 @@ namespace rF2SMMonitor
 				{
 		      		conv = conv + "\n";
 		  		}
-				semprepresente[i] = semprepresente[i].Replace(";", ",");
+				semprepresente[i] = semprepresente[i].Replace(",", ";");
 		  		conv = conv + semprepresente[i];
             }
             try

@@ -1,0 +1,8 @@
+namespace FuelPlanning
+{
+    internal static class SessionState
+    {
+        // The leader's pace, stored by TelemetrySnapshot.Refresh.
+        internal static float F;
+    }
+}
