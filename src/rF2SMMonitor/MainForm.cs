@@ -256,6 +256,7 @@ namespace rF2SMMonitor
         {
             HttpListener ascoltatore = new HttpListener();
             ascoltatore.Prefixes.Add("http://127.0.0.1:" + portaAPI + "/");
+            ascoltatore.Prefixes.Add("http://localhost:" + portaAPI + "/");
             ascoltatore.Start();
             Thread threadAPI = new Thread(() =>
             {

@@ -79,49 +79,49 @@ namespace rF2SMMonitor
 			if (rawurl == "gomme")
             {
                 String meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/gomme")).GetResponse()).GetResponseStream(), Encoding.UTF8)
-                .ReadToEnd();
+                .LeggiEChiudi();
                 return meteoTelemetria;
             }
            if (rawurl == "meteo")
             {
                 String meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/weatherInfo")).GetResponse()).GetResponseStream(), Encoding.UTF8)
-                .ReadToEnd();
+                .LeggiEChiudi();
                 return meteoTelemetria;
             }
             if (rawurl == "incidents")
             {
                 String meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/incidents")).GetResponse()).GetResponseStream(), Encoding.UTF8)
-                 .ReadToEnd();
+                 .LeggiEChiudi();
                 return meteoTelemetria;
             }
              if (rawurl == "timings")
             {
                 String meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/timings")).GetResponse()).GetResponseStream(), Encoding.UTF8)
-                 .ReadToEnd();
+                 .LeggiEChiudi();
                 return meteoTelemetria;
             }
             if (rawurl == "teams")
             {
                 String meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/teams")).GetResponse()).GetResponseStream(), Encoding.UTF8)
-                 .ReadToEnd();
+                 .LeggiEChiudi();
                 return meteoTelemetria;
             }
             if (rawurl == "telemetry")
             {
                 String meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/telemetry")).GetResponse()).GetResponseStream(), Encoding.UTF8)
-                 .ReadToEnd();
+                 .LeggiEChiudi();
                 return meteoTelemetria;
             }
             if (rawurl == "scoring")
             {
                 string meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/scoring")).GetResponse()).GetResponseStream(), Encoding.UTF8)
-                 .ReadToEnd();
+                 .LeggiEChiudi();
                 return meteoTelemetria;
             }
             if (rawurl == "map")
             {
                 string meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/map")).GetResponse()).GetResponseStream(), Encoding.UTF8)
-                 .ReadToEnd();
+                 .LeggiEChiudi();
                 return meteoTelemetria;
             }
 			if (rawurl.Contains("accessoriesEvent"))
@@ -152,7 +152,7 @@ namespace rF2SMMonitor
                     urlConsiderato = indirizzoBase + "watch/stream/?Accessibility=Basic&LapDistanceCompression=0";
                 }
                 String meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create(urlConsiderato)).GetResponse()).GetResponseStream(), Encoding.UTF8)
-                      .ReadToEnd();
+                      .LeggiEChiudi();
                 return meteoTelemetria;
             }
             return String.Format("{0}", DateTime.Now);
@@ -692,7 +692,7 @@ namespace rF2SMMonitor
 				String urlreq = MainForm.sitoweb + "/metadata/gomme/searchwebsite.php?gomme=" + HttpUtility.UrlEncode(mescol);
 				Console.WriteLine(urlreq);
 	            String resultsFileContent = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create(urlreq)).GetResponse()).GetResponseStream(), Encoding.UTF8)
-	            .ReadToEnd();
+	            .LeggiEChiudi();
 	            MainForm.listaGomme.Add(mescol+",NULL");
 			}
 
@@ -952,7 +952,7 @@ namespace rF2SMMonitor
 				if (serveModifica == 1 && MainForm.connected)
 				{
 					String valore = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:" + MainForm.portaWEBUI.ToString() + "/rest/watch/standings")).GetResponse()).GetResponseStream(), Encoding.UTF8)
-						.ReadToEnd();
+						.LeggiEChiudi();
 					valore = valore.Replace("\"", "");
 					string[] separatore = new string[] { "},{" };
 					string[] veicoli = valore.Split(separatore, StringSplitOptions.RemoveEmptyEntries);

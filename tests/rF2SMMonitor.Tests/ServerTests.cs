@@ -61,9 +61,13 @@ namespace rF2SMMonitor.Tests
         public void LApiRispondeConSendResponse()
         {
             Avvio.Programma();
-            using (WebClient client = new WebClient())
+            // More than two calls: each one passes on a request to the game's REST server.
+            for (int i = 0; i < 3; i++)
             {
-                Assert.Equal("{\"ambientTemp\":18.0,\"trackTemp\":25.0,\"raining\":0.0}", client.DownloadString("http://127.0.0.1:" + Avvio.PortaAPI + "/api/0/meteo"));
+                using (WebClient client = new WebClient())
+                {
+                    Assert.Equal("{\"ambientTemp\":18.0,\"trackTemp\":25.0,\"raining\":0.0}", client.DownloadString("http://localhost:" + Avvio.PortaAPI + "/api/0/meteo"));
+                }
             }
         }
     }
