@@ -27,8 +27,8 @@ namespace FuelPlanning
             // B() reads PitStops from the previous Plan() call, because PitStops is only
             // recomputed further down.
             FuelMargin = AdjustedLapCount * FuelPerLap - B();
-            // Negative when the tank already holds more than the margin; capped at one full tank.
-            FuelToFill = Math.Min(FuelMargin - TelemetrySnapshot.Fuel, TelemetrySnapshot.FuelCapacity);
+            // Negative when the tank already holds more than the margin; capped at the tank's free space.
+            FuelToFill = Math.Min(FuelMargin - TelemetrySnapshot.Fuel, TelemetrySnapshot.FuelCapacity - TelemetrySnapshot.Fuel);
             // With zero consumption or zero capacity, PitStops keeps its last value.
             if (FuelPerLap > 0 && TelemetrySnapshot.FuelCapacity > 0)
             {

@@ -148,17 +148,21 @@ namespace FuelPlanning
             {
                 // mMaxLaps of 2000 or more is handled as a timed session. Laps left is the time
                 // left divided by the last lap time, truncated: 600 s left at 90 s per lap gives
-                // 6.
+                // 6. It is 0 until the car has a lap time.
                 if (scoring.mScoringInfo.mMaxLaps < 2000)
                 {
                     // Lap-limited session: laps left is mMaxLaps minus the car's current lap
                     // number.
                     LapsRemaining = (scoring.mScoringInfo.mMaxLaps - telemetry.mVehicles[rF2SMMonitor.MainForm.IDselezionato].mLapNumber);
                 }
-                else
+                else if (scoring.mVehicles[rF2SMMonitor.MainForm.IDselezionato].mLastLapTime > 0)
                 {
                     LapsRemaining = (int)((scoring.mScoringInfo.mEndET - scoring.mScoringInfo.mCurrentET) /
                                     scoring.mVehicles[rF2SMMonitor.MainForm.IDselezionato].mLastLapTime);
+                }
+                else
+                {
+                    LapsRemaining = 0;
                 }
             }
             catch
@@ -221,7 +225,7 @@ namespace FuelPlanning
                 {
                     if (scoring.mVehicles[vehicleIndex].mPlace == 1)
                     {
-                        LeaderLap = telemetry.mVehicles[rF2SMMonitor.MainForm.IDselezionato].mLapNumber;
+                        LeaderLap = telemetry.mVehicles[vehicleIndex].mLapNumber;
                     }
                 }
                 // Distance into the lap as a percentage of track length; for example, 1200 of 4800

@@ -105,7 +105,7 @@ namespace rF2SMMonitor
                 global::System.IO.Directory.CreateDirectory(global::System.IO.Path.GetDirectoryName(path));
                 using (global::System.IO.FileStream fs = global::System.IO.File.Create(path)) { }
             }
-            comboBox1.Items.Add(r);
+            if (!comboBox1.Items.Contains(r)) { comboBox1.Items.Add(r); }
             comboBox1.SelectedItem = r;
             textBoxCampionato.Text = Resources2.a();
         }
@@ -117,6 +117,7 @@ namespace rF2SMMonitor
         
         public void scriviFileTema()
         {
+            if (comboBox1.SelectedItem == null) { return; }
             string selectedTema = comboBox1.SelectedItem.ToString();
             string filePath = global::System.IO.Path.Combine(global::System.IO.Path.GetDirectoryName(global::System.Windows.Forms.Application.ExecutablePath), Resources2.r() + selectedTema + Resources2.S());
             global::System.IO.File.ReadAllLines(filePath);
@@ -223,7 +224,7 @@ namespace rF2SMMonitor
         
         public void prendicolore(global::System.Windows.Forms.Button bottone)
         {
-            var coloreTesto = new global::System.Windows.Forms.ColorDialog();
+            using (var coloreTesto = new global::System.Windows.Forms.ColorDialog())
             if (coloreTesto.ShowDialog() == global::System.Windows.Forms.DialogResult.OK)
             {
                 bottone.BackColor = coloreTesto.Color;

@@ -52,7 +52,7 @@ namespace rF2SMMonitor
 
         private void TitlePresetButton1_Click(object sender, EventArgs e)
         {
-            this.titleTextBox.Text = this.messageTextBox.Text + Resources2.c();
+            this.titleTextBox.Text = this.titleTextBox.Text + Resources2.c();
         }
 
         private void MessagePresetButton1_Click(object sender, EventArgs e)
@@ -67,7 +67,7 @@ namespace rF2SMMonitor
 
         private void TitlePresetButton2_Click(object sender, EventArgs e)
         {
-            this.titleTextBox.Text = this.messageTextBox.Text + Resources2.E();
+            this.titleTextBox.Text = this.titleTextBox.Text + Resources2.E();
         }
 
         private void DurationNumericUpDown_ValueChanged(object sender, EventArgs e)

@@ -661,6 +661,7 @@ namespace rF2SMMonitor
             }
 			if (conn == null)
             {
+                lock (connection)
                 for (int c = 0; c < connection.Count; c++)
                 {
                     connection[c].Send(prova);
@@ -754,8 +755,13 @@ namespace rF2SMMonitor
 			String[] semprepresente = valor.Split(';');
 			semprepresente[0] = MakeValidFileName(semprepresente[0]);
 			string location1 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/gomme/" + semprepresente[0]+ ".json");
+			if (!File.Exists(location1))
+            {
+	                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(location1));
+	                File.Create(location1).Close();
+            }
 			String[] strFileContent = File.ReadAllLines(location1);
-			String conv = "[";
+			String conv = "[\n";
             for (int i = 1; i < semprepresente.Length; i++)
             {
 				if (i > 1)
@@ -779,6 +785,11 @@ namespace rF2SMMonitor
 			String[] semprepresente = valor.Split(';');
 			semprepresente[0] = MakeValidFileName(semprepresente[0]);
 			string location1 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/settings/" + semprepresente[0]+ ".json");
+			if (!File.Exists(location1))
+            {
+	                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(location1));
+	                File.Create(location1).Close();
+            }
 			String[] strFileContent = File.ReadAllLines(location1);
 			String conv = "";
             for (int i = 1; i < semprepresente.Length; i++)
@@ -1090,7 +1101,7 @@ namespace rF2SMMonitor
 			{
 				conn.OnOpen = () =>
 				{
-					connection.Add(conn);
+					lock (connection) connection.Add(conn);
 					if (MainForm.threadGeneralComm.ThreadState == System.Threading.ThreadState.Stopped)
 								{
 									MainForm.threadGeneralComm = new Thread(new ThreadStart(MainForm.eventoMain));
@@ -1113,13 +1124,13 @@ namespace rF2SMMonitor
 					}
 					if (message == "STOPrf2")
 					{
-						connection.Remove(conn);
+						lock (connection) connection.Remove(conn);
 					}
 				};
 				conn.OnClose = () =>
 				{
 					int pos = connection.IndexOf(conn);
-					connection.Remove(conn);
+					lock (connection) connection.Remove(conn);
 					Console.WriteLine("Connection Closed");
 					if (MainForm.threadGeneralComm.ThreadState == System.Threading.ThreadState.Stopped)
 								{

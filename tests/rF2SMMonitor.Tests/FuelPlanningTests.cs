@@ -79,6 +79,11 @@ namespace rF2SMMonitor.Tests
             Piano();
             Assert.Equal(5 + 25, RaceSession.StartLapMark, 9);
             Assert.Equal(giri - 1, FuelPlanner.AdjustedLapCount, 9);
+
+            // No lap time yet, as before the first lap: no laps are counted.
+            scoring.mVehicles[1].mLastLapTime = -1;
+            Piano();
+            Assert.Equal(0, TelemetrySnapshot.LapsRemaining);
         }
 
         [Fact]
@@ -89,6 +94,17 @@ namespace rF2SMMonitor.Tests
             Assert.Equal(0, TelemetrySnapshot.Fuel);
             Assert.Equal(0, TelemetrySnapshot.LapNumber);
             Assert.Equal("", TelemetrySnapshot.FrontTireCompound);
+        }
+
+        [Fact]
+        public void IlGiroDelLeaderEQuelloDelPrimoNonDellAutoScelta()
+        {
+            scoring.mScoringInfo.mNumVehicles = 2;
+            scoring.mVehicles[0] = new rF2VehicleScoring { mPlace = 1, mLastLapTime = 90 };
+            scoring.mVehicles[1].mPlace = 2;
+            telemetry.mVehicles[0] = new rF2VehicleTelemetry { mLapNumber = 7 };
+            Piano();
+            Assert.Equal(7, TelemetrySnapshot.LeaderLap);
         }
 
         [Fact]

@@ -108,10 +108,13 @@ namespace rF2SMMonitor.Tests
             FinestraMessaggiDG finestra = new FinestraMessaggiDG();
             Avvio.Campo<TextBox>(finestra, "titleTextBox").Text = "Bandiera gialla";
             Avvio.Campo<TextBox>(finestra, "messageTextBox").Text = "Settore 2";
+            // The title's presets extend the title.
+            Avvio.Clic(finestra, "TitlePresetButton1_Click");
+            Avvio.Clic(finestra, "TitlePresetButton2_Click");
             MainForm.ng = 1;
             Avvio.Clic(finestra, "SendButton_Click");
             MainForm.ng = 10;
-            Assert.Equal("Bandiera gialla" + Resources2.C() + "Settore 2", MainForm.dg_message);
+            Assert.Equal("Bandiera gialla" + Resources2.c() + Resources2.E() + Resources2.C() + "Settore 2", MainForm.dg_message);
             Stopwatch attesa = Stopwatch.StartNew();
             while (MainForm.dg_message != "" && attesa.Elapsed.TotalSeconds < 10)
             {
@@ -125,6 +128,9 @@ namespace rF2SMMonitor.Tests
         {
             Avvio.Programma();
             FinestraDesign finestra = new FinestraDesign();
+            // Saving with no theme chosen does nothing.
+            Avvio.Campo<ComboBox>(finestra, "comboBox1").SelectedIndex = -1;
+            Avvio.Clic(finestra, "Button5Click");
             finestra.textBoxCampionato.Text = "Tema Prova";
             Avvio.Clic(finestra, "Button3Click");
             Avvio.Clic(finestra, "Button5Click");

@@ -33,7 +33,7 @@ namespace rF2SMMonitor.Tests
             {
                 client.Send("rf2SalvaPercorso;Pista Prova");
                 Assert.Contains("Pista Prova", Attendi(ricevuti).Replace("GommeSetting", "").Split(','));
-                client.Send("rf2SalvaGomme;Pista Prova;;soft,1.20;medium,1.45");
+                client.Send("rf2SalvaGomme;Pista Prova;soft,1.20;medium,1.45");
                 client.Send("rf2PrendiGomma;Pista Prova");
                 Assert.Equal("PrendiSettingrf2gommesoft,1.20\nmedium,1.45\n", Attendi(ricevuti));
             }
