@@ -27,6 +27,9 @@ namespace rF2StandIn
         // Worked out from the clock.
         public int giri, posizione;
         public double distanza, giroDist, carburante;
+
+        // The last lap's time, 0 before the first lap is done.
+        public double giroFatto { get { return giri > 0 ? tempoGiro : 0; } }
     }
 
     public class StandIn
@@ -159,12 +162,11 @@ namespace rF2StandIn
                 for (int i = 0; i < auto.Count; i++)
                 {
                     Auto a = auto[i];
-                    double giroFatto = a.giri > 0 ? a.tempoGiro : 0;
                     double velocita = lunghezza / a.tempoGiro;
                     scoring.mVehicles[i] = new rF2VehicleScoring
                     {
                         mID = a.id, mDriverName = nome(a.pilota), mVehicleName = nome(a.veicolo), mVehicleClass = nome(a.classe),
-                        mTotalLaps = a.giri, mLapDist = a.giroDist, mPlace = a.posizione, mLastLapTime = giroFatto, mBestLapTime = giroFatto,
+                        mTotalLaps = a.giri, mLapDist = a.giroDist, mPlace = a.posizione, mLastLapTime = a.giroFatto, mBestLapTime = a.giroFatto,
                         mTimeIntoLap = t - a.giri * a.tempoGiro, mTimeBehindLeader = (ordine[0].distanza - a.distanza) / velocita
                     };
                     telemetry.mVehicles[i] = new rF2VehicleTelemetry
@@ -232,7 +234,7 @@ namespace rF2StandIn
 
         static object vetture()
         {
-            return auto.Select(a => new { slotID = a.id, driverName = a.pilota, vehicleName = a.veicolo, carClass = a.classe, position = a.posizione, lapsCompleted = a.giri, lapDistance = a.giroDist, fuel = a.carburante, lastLapTime = a.giri > 0 ? a.tempoGiro : 0, tyre = a.gomma });
+            return auto.Select(a => new { slotID = a.id, driverName = a.pilota, vehicleName = a.veicolo, carClass = a.classe, position = a.posizione, lapsCompleted = a.giri, lapDistance = a.giroDist, fuel = a.carburante, lastLapTime = a.giroFatto, tyre = a.gomma });
         }
 
         static byte[] rispondi(HttpListenerRequest richiesta)
@@ -244,7 +246,7 @@ namespace rF2StandIn
                 case "/rest/sessions/gomme": return json(auto.Select(a => a.gomma).Distinct());
                 case "/rest/sessions/weatherInfo": return json(new { ambientTemp = tempoAmbiente, trackTemp = tempoPista, raining = pioggia });
                 case "/rest/sessions/incidents": return json(new object[0]);
-                case "/rest/sessions/timings": return json(auto.Select(a => new { slotID = a.id, lastLapTime = a.giri > 0 ? a.tempoGiro : 0, bestLapTime = a.giri > 0 ? a.tempoGiro : 0 }));
+                case "/rest/sessions/timings": return json(auto.Select(a => new { slotID = a.id, lastLapTime = a.giroFatto, bestLapTime = a.giroFatto }));
                 case "/rest/sessions/teams": return json(auto.Select(a => new { slotID = a.id, driverName = a.pilota, vehicleName = a.veicolo }));
                 case "/rest/sessions/telemetry":
                 case "/rest/sessions/scoring": return json(new { trackName = pista, currentEventTime = t, endEventTime = fineET, vehicles = vetture() });
