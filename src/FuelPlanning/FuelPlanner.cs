@@ -6,35 +6,34 @@ namespace FuelPlanning
 {
     internal static class FuelPlanner
     {
-        private static readonly double lp = 1.03;
+        private static readonly double FuelOnBoardFactor = 1.03;
         internal static double FuelPerLap = 0;
         internal static double TargetFuelPerLap = 0;
         internal static double FuelPerLapDelta = 0;
         internal static double LapsOfFuel = 0;
-        internal static double FuelAmount = 0;
+        internal static double FuelTime = 0;
         internal static double FuelMargin = 0;
         internal static double FuelToFill = 0;
         internal static double AdjustedLapCount = 0;
-        internal static double AdjustedFuelTotal = 0;
+        internal static double AdjustedRaceTime = 0;
         internal static int PitStops = 0; // necessary box stops
         internal static List<int> PitLaps = new List<int>();
 
         internal static void Plan()
         {
-            AdjustedLapCount = lu();
-            var lapTimeUnneeded = TelemetrySnapshot.AverageConsumption;
-            FuelPerLap = lapTimeUnneeded;
-            // B() reads PitStops from the previous Plan() call, because PitStops is only
+            AdjustedLapCount = AdjustedLaps();
+            FuelPerLap = TelemetrySnapshot.AverageConsumption;
+            // PitStopFuel() reads PitStops from the previous Plan() call, because PitStops is only
             // recomputed further down.
-            FuelMargin = AdjustedLapCount * FuelPerLap - B();
+            FuelMargin = AdjustedLapCount * FuelPerLap - PitStopFuel();
             // Negative when the tank already holds more than the margin; capped at the tank's free space.
             FuelToFill = Math.Min(FuelMargin - TelemetrySnapshot.Fuel, TelemetrySnapshot.FuelCapacity - TelemetrySnapshot.Fuel);
             // With zero consumption or zero capacity, PitStops keeps its last value.
             if (FuelPerLap > 0 && TelemetrySnapshot.FuelCapacity > 0)
             {
-                var len = TelemetrySnapshot.Fuel * lp;
-                if (FuelMargin - len >= 0)
-                    PitStops = Math.Max((int)Math.Ceiling((FuelMargin - len) / TelemetrySnapshot.FuelCapacity), 0);
+                var fuelOnBoard = TelemetrySnapshot.Fuel * FuelOnBoardFactor;
+                if (FuelMargin - fuelOnBoard >= 0)
+                    PitStops = Math.Max((int)Math.Ceiling((FuelMargin - fuelOnBoard) / TelemetrySnapshot.FuelCapacity), 0);
                 else
                     PitStops = 0;
             }
@@ -44,24 +43,24 @@ namespace FuelPlanning
             LapsOfFuel = FuelPerLap <= 0 ? TelemetrySnapshot.FuelLapsRemaining : TelemetrySnapshot.Fuel / FuelPerLap;
             if (LapsOfFuel * RaceSession.AverageLapTime > 0)
             {
-                FuelAmount = LapsOfFuel * RaceSession.AverageLapTime;
-                AdjustedFuelTotal = AdjustedLapCount * RaceSession.AverageLapTime;
+                FuelTime = LapsOfFuel * RaceSession.AverageLapTime;
+                AdjustedRaceTime = AdjustedLapCount * RaceSession.AverageLapTime;
                 return;
             }
 
-            // On this path AdjustedFuelTotal keeps its previous value.
-            FuelAmount = TelemetrySnapshot.ReservedValue;
+            // On this path AdjustedRaceTime keeps its previous value.
+            FuelTime = TelemetrySnapshot.ReservedValue;
         }
 
-        private static double lu()
+        private static double AdjustedLaps()
         {
-            double i = RaceSession.LapsRemaining;
+            double laps = RaceSession.LapsRemaining;
             if (RaceSession.HasPartialLap)
-                i = i + 0.9;
+                laps = laps + 0.9;
             if (RaceSession.HasExtraLaps)
-                i = i + 1.9;
+                laps = laps + 1.9;
             if (!rF2SMMonitor.UserSettings.ShowStandings)
-                i = i - 0.9;
+                laps = laps - 0.9;
             if (RaceSession.IsTimedRace)
             {
                 // A zero StartLapMark means unset. It is captured on the first timed-race call and
@@ -77,15 +76,15 @@ namespace FuelPlanning
                 }
 
                 // The count shrinks as lap number plus lap progress grows past the captured mark.
-                i = RaceSession.StartLapMark - (TelemetrySnapshot.LapNumber + TelemetrySnapshot.LapProgressPercent) + RaceSession.LapOffset;
+                laps = RaceSession.StartLapMark - (TelemetrySnapshot.LapNumber + TelemetrySnapshot.LapProgressPercent) + RaceSession.LapOffset;
             }
 
-            if (i <= 0)
-                i = i + 1;
-            return i;
+            if (laps <= 0)
+                laps = laps + 1;
+            return laps;
         }
 
-        private static double B()
+        private static double PitStopFuel()
         {
             // Guards the division by the average lap time.
             if (!(RaceSession.AverageLapTime <= 0))

@@ -3,6 +3,6 @@ namespace FuelPlanning
     internal static class SessionState
     {
         // The leader's pace, stored by TelemetrySnapshot.Refresh.
-        internal static float F;
+        internal static float LeaderLapTime;
     }
 }

@@ -1,4 +1,3 @@
-using FuelPlanning;
 using rF2SMMonitor.rFactor2Data;
 using System;
 using System.Linq;
@@ -256,7 +255,7 @@ namespace FuelPlanning
             }
             try
             {
-                // If d.A throws, the compound is left as an empty string.
+                // If rf2StringUndamaged throws, the compound is left as an empty string.
                 FrontTireCompound = rF2SMMonitor.StringConverter.rf2StringUndamaged(telemetry.mVehicles[rF2SMMonitor.MainForm.IDselezionato].mFrontTireCompoundName);
             }
             catch
@@ -380,7 +379,7 @@ namespace FuelPlanning
                     }
                 }
             }
-            SessionState.F = leaderLapTime;
+            SessionState.LeaderLapTime = leaderLapTime;
         }
 
         internal static bool IsFirstUpdate = false;

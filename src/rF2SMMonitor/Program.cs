@@ -356,7 +356,7 @@ namespace rF2SMMonitor
 			prova = prova + telemetry.mVehicles[MainForm.IDselezionato].mFuelCapacity.ToString()+ "*";
 			prova = prova + MainForm.consumoGiro.ToString()+ "*";
 			prova = prova + FuelPlanner.LapsOfFuel.ToString()+ "*";
-			prova = prova + FuelPlanner.FuelAmount.ToString()+ "*";
+			prova = prova + FuelPlanner.FuelTime.ToString()+ "*";
 			prova = prova + FuelPlanner.FuelMargin.ToString()+ "*";
 			prova = prova + FuelPlanner.FuelToFill.ToString()+ "*";
 			prova = prova + WheelTuning.debugff.ToString()+ "*";

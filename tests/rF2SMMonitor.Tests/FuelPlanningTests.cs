@@ -46,7 +46,7 @@ namespace rF2SMMonitor.Tests
             Assert.Equal(7.5, FuelPlanner.FuelToFill, 9);
             Assert.Equal(1, FuelPlanner.PitStops);
             Assert.Equal(12, FuelPlanner.LapsOfFuel, 9);
-            Assert.Equal(12 * 90, FuelPlanner.FuelAmount, 9);
+            Assert.Equal(12 * 90, FuelPlanner.FuelTime, 9);
 
             // The stop found above costs 30 s, a third of a lap of fuel, from the next plan on.
             Piano();
@@ -61,7 +61,7 @@ namespace rF2SMMonitor.Tests
             Piano();
             Assert.Equal(0, FuelPlanner.FuelPerLap);
             Assert.Equal(30 / 2.5, FuelPlanner.LapsOfFuel, 9);
-            Assert.Equal(TelemetrySnapshot.ReservedValue, FuelPlanner.FuelAmount);
+            Assert.Equal(TelemetrySnapshot.ReservedValue, FuelPlanner.FuelTime);
         }
 
         [Fact]
@@ -113,11 +113,11 @@ namespace rF2SMMonitor.Tests
             scoring.mScoringInfo.mNumVehicles = 2;
             scoring.mVehicles[1].mLastLapTime = 96;
             Piano();
-            Assert.Equal(96f, SessionState.F);
+            Assert.Equal(96f, SessionState.LeaderLapTime);
 
             scoring.mVehicles[1].mLastLapTime = 97;
             Piano();
-            Assert.Equal(90f, SessionState.F);
+            Assert.Equal(90f, SessionState.LeaderLapTime);
         }
     }
 }
