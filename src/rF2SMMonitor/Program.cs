@@ -5,7 +5,6 @@ using System.Text;
 using System.Threading;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
-using rF2SMMonitor;
 using rF2SMMonitor.rFactor2Data;
 using System.Windows.Forms;
 using System.IO;
@@ -78,51 +77,43 @@ namespace rF2SMMonitor
             }
 			if (rawurl == "gomme")
             {
-                String meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/gomme")).GetResponse()).GetResponseStream(), Encoding.UTF8)
+                return new StreamReader(WebRequest.Create("http://localhost:5398/rest/sessions/gomme").GetResponse().GetResponseStream(), Encoding.UTF8)
                 .LeggiEChiudi();
-                return meteoTelemetria;
             }
            if (rawurl == "meteo")
             {
-                String meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/weatherInfo")).GetResponse()).GetResponseStream(), Encoding.UTF8)
+                return new StreamReader(WebRequest.Create("http://localhost:5398/rest/sessions/weatherInfo").GetResponse().GetResponseStream(), Encoding.UTF8)
                 .LeggiEChiudi();
-                return meteoTelemetria;
             }
             if (rawurl == "incidents")
             {
-                String meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/incidents")).GetResponse()).GetResponseStream(), Encoding.UTF8)
+                return new StreamReader(WebRequest.Create("http://localhost:5398/rest/sessions/incidents").GetResponse().GetResponseStream(), Encoding.UTF8)
                  .LeggiEChiudi();
-                return meteoTelemetria;
             }
              if (rawurl == "timings")
             {
-                String meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/timings")).GetResponse()).GetResponseStream(), Encoding.UTF8)
+                return new StreamReader(WebRequest.Create("http://localhost:5398/rest/sessions/timings").GetResponse().GetResponseStream(), Encoding.UTF8)
                  .LeggiEChiudi();
-                return meteoTelemetria;
             }
             if (rawurl == "teams")
             {
-                String meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/teams")).GetResponse()).GetResponseStream(), Encoding.UTF8)
+                return new StreamReader(WebRequest.Create("http://localhost:5398/rest/sessions/teams").GetResponse().GetResponseStream(), Encoding.UTF8)
                  .LeggiEChiudi();
-                return meteoTelemetria;
             }
             if (rawurl == "telemetry")
             {
-                String meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/telemetry")).GetResponse()).GetResponseStream(), Encoding.UTF8)
+                return new StreamReader(WebRequest.Create("http://localhost:5398/rest/sessions/telemetry").GetResponse().GetResponseStream(), Encoding.UTF8)
                  .LeggiEChiudi();
-                return meteoTelemetria;
             }
             if (rawurl == "scoring")
             {
-                string meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/scoring")).GetResponse()).GetResponseStream(), Encoding.UTF8)
+                return new StreamReader(WebRequest.Create("http://localhost:5398/rest/sessions/scoring").GetResponse().GetResponseStream(), Encoding.UTF8)
                  .LeggiEChiudi();
-                return meteoTelemetria;
             }
             if (rawurl == "map")
             {
-                string meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:5398/rest/sessions/map")).GetResponse()).GetResponseStream(), Encoding.UTF8)
+                return new StreamReader(WebRequest.Create("http://localhost:5398/rest/sessions/map").GetResponse().GetResponseStream(), Encoding.UTF8)
                  .LeggiEChiudi();
-                return meteoTelemetria;
             }
 			if (rawurl.Contains("accessoriesEvent"))
             {
@@ -151,13 +142,12 @@ namespace rF2SMMonitor
                 {
                     urlConsiderato = indirizzoBase + "watch/stream/?Accessibility=Basic&LapDistanceCompression=0";
                 }
-                String meteoTelemetria = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create(urlConsiderato)).GetResponse()).GetResponseStream(), Encoding.UTF8)
+                return new StreamReader(WebRequest.Create(urlConsiderato).GetResponse().GetResponseStream(), Encoding.UTF8)
                       .LeggiEChiudi();
-                return meteoTelemetria;
             }
             return String.Format("{0}", DateTime.Now);
         }
-		public static String GeneraApiRake(IWebSocketConnection conn13)
+		public static String GeneraApiRake(IWebSocketConnection conn)
 		{
             String prova = "";
 			for (int i = 0; i < scoring.mScoringInfo.mNumVehicles; i++){
@@ -166,7 +156,7 @@ namespace rF2SMMonitor
                     int indicetele = 0;
                     for (int j = 0; j < telemetry.mNumVehicles; j++)
                     {
-						TrovaGommaONonTrovatGomma(StringConverter.rf2StringUndamaged(telemetry.mVehicles[j].mFrontTireCompoundName));
+						TrovaGommaONonTrovataGomma(StringConverter.rf2StringUndamaged(telemetry.mVehicles[j].mFrontTireCompoundName));
                         if (telemetry.mVehicles[j].mID == id )
                         {
                             indicetele = j;
@@ -176,10 +166,10 @@ namespace rF2SMMonitor
                     prova = prova + telemetry.mVehicles[indicetele].mRearRideHeight.ToString();
                 }
             }
-			conn13.Send(prova);
+			conn.Send(prova);
 			return prova;
 		}
-		public static String GeneraApiInputTelemetry(IWebSocketConnection conn13)
+		public static String GeneraApiInputTelemetry(IWebSocketConnection conn)
 		{            
             string prova = "";
             for (int i = 0; i < scoring.mScoringInfo.mNumVehicles; i++){
@@ -217,7 +207,6 @@ namespace rF2SMMonitor
 					prova = prova + telemetry.mVehicles[indicetele].mRearFlapLegalStatus.ToString()+ "*";
 					double localVelocity = Math.Sqrt( telemetry.mVehicles[indicetele].mLocalVel.x * telemetry.mVehicles[indicetele].mLocalVel.x + telemetry.mVehicles[indicetele].mLocalVel.y * telemetry.mVehicles[indicetele].mLocalVel.y + telemetry.mVehicles[indicetele].mLocalVel.z * telemetry.mVehicles[indicetele].mLocalVel.z );
 					double Velocity = localVelocity * 3.6;								
-					Velocity = localVelocity * 3.6;
 					prova = prova + Velocity.ToString()+ "*";
 					prova = prova +telemetry.mVehicles[indicetele].mEngineMaxRPM.ToString()+ "*";
 					prova = prova +telemetry.mVehicles[indicetele].mEngineRPM.ToString()+ "*";
@@ -246,7 +235,7 @@ namespace rF2SMMonitor
 					prova = prova + scoring.mScoringInfo.mGamePhase.ToString()+ "*";
 				 }
             }
-                conn13.Send(prova);
+                conn.Send(prova);
 			return prova;
 		}
 		public static String GeneraApi(IWebSocketConnection conn = null)
@@ -447,7 +436,7 @@ namespace rF2SMMonitor
 						int indicescore = 0;
 						for (int j = 0; j < telemetry.mNumVehicles; j++)
 						{
-							TrovaGommaONonTrovatGomma(StringConverter.rf2StringUndamaged(telemetry.mVehicles[j].mFrontTireCompoundName));
+							TrovaGommaONonTrovataGomma(StringConverter.rf2StringUndamaged(telemetry.mVehicles[j].mFrontTireCompoundName));
 						   if (telemetry.mVehicles[j].mID == id)
 		                   {
 		                       indicetele = j;
@@ -481,8 +470,6 @@ namespace rF2SMMonitor
 						prova = prova + scoring.mVehicles[indicescore].mFinishStatus.ToString() + "*";
 						prova = prova + scoring.mVehicles[indicescore].mLapsBehindLeader.ToString() + "*";
 						prova = prova + scoring.mVehicles[indicescore].mLapsBehindNext.ToString() + "*";
-						TimeSpan t2 = TimeSpan.FromSeconds(scoring.mVehicles[indicescore].mTimeBehindNext);
-						string timedistance = String.Format("{0:D1}:{1:D2}:{2:D2}", t2.Hours, t2.Minutes, t2.Seconds);
 						prova = prova + scoring.mVehicles[indicescore].mTimeBehindNext.ToString() + "*";
 						prova = prova + scoring.mVehicles[indicescore].mTotalLaps.ToString()+ "*";
 						prova = prova + scoring.mVehicles[indicescore].mInPits.ToString()+ "*";
@@ -671,7 +658,6 @@ namespace rF2SMMonitor
             {
                 conn.Send(prova);
             }
-			prova = null;
 			return "";
 		}
 		static private String verificagomma(String gomma)
@@ -684,7 +670,7 @@ namespace rF2SMMonitor
 			}
 			return "";
 		}
-		private async static Task<string> TrovaGommaONonTrovatGomma(string gomma)
+		private async static Task<string> TrovaGommaONonTrovataGomma(string gomma)
 		{
 			string mescol = gomma.ToLower().Replace(" ","");
 			string ltrovata = MainForm.listaGomme.FirstOrDefault(str => str.Contains(mescol));
@@ -692,7 +678,7 @@ namespace rF2SMMonitor
             {
 				String urlreq = MainForm.sitoweb + "/metadata/gomme/searchwebsite.php?gomme=" + HttpUtility.UrlEncode(mescol);
 				Console.WriteLine(urlreq);
-	            String resultsFileContent = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create(urlreq)).GetResponse()).GetResponseStream(), Encoding.UTF8)
+	            new StreamReader(WebRequest.Create(urlreq).GetResponse().GetResponseStream(), Encoding.UTF8)
 	            .LeggiEChiudi();
 	            MainForm.listaGomme.Add(mescol+",NULL");
 			}
@@ -725,55 +711,55 @@ namespace rF2SMMonitor
                 return;
             }
             percorso = MakeValidFileName(percorso);
-            string location1 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/gomme/" + percorso+ ".json");
-            if (!File.Exists(location1))
+            string percorsoFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/gomme/" + percorso+ ".json");
+            if (!File.Exists(percorsoFile))
             {
-	                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(location1));
-	                File.Create(location1).Close();
+	                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(percorsoFile));
+	                File.Create(percorsoFile).Close();
             }
-            location1 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/settings/" + percorso + ".txt");
-            if (!File.Exists(location1))
+            percorsoFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/settings/" + percorso + ".txt");
+            if (!File.Exists(percorsoFile))
             {
-                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(location1));
-                File.Create(location1).Close();
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(percorsoFile));
+                File.Create(percorsoFile).Close();
             }
-            location1 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/settings/" + percorso + ".json");
-            if (!File.Exists(location1))
+            percorsoFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/settings/" + percorso + ".json");
+            if (!File.Exists(percorsoFile))
             {
-                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(location1));
-                File.Create(location1).Close();
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(percorsoFile));
+                File.Create(percorsoFile).Close();
 			}
-			location1 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/layouts/" + percorso + ".txt");
-            if (!File.Exists(location1))
+			percorsoFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/layouts/" + percorso + ".txt");
+            if (!File.Exists(percorsoFile))
             {
-                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(location1));
-                File.Create(location1).Close();
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(percorsoFile));
+                File.Create(percorsoFile).Close();
             }
         }
 		static private void SalvaGommeSuPercorso(String valor)
         {
-			String[] semprepresente = valor.Split(';');
-			semprepresente[0] = MakeValidFileName(semprepresente[0]);
-			string location1 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/gomme/" + semprepresente[0]+ ".json");
-			if (!File.Exists(location1))
+			String[] parti = valor.Split(';');
+			parti[0] = MakeValidFileName(parti[0]);
+			string percorsoFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/gomme/" + parti[0]+ ".json");
+			if (!File.Exists(percorsoFile))
             {
-	                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(location1));
-	                File.Create(location1).Close();
+	                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(percorsoFile));
+	                File.Create(percorsoFile).Close();
             }
-			String[] strFileContent = File.ReadAllLines(location1);
+			String[] strFileContent = File.ReadAllLines(percorsoFile);
 			String conv = "[\n";
-            for (int i = 1; i < semprepresente.Length; i++)
+            for (int i = 1; i < parti.Length; i++)
             {
 				if (i > 1)
 				{
 		      conv = conv + "\n";
 		  		}
-				semprepresente[i] = semprepresente[i].Replace(",", ";");
-		  		conv = conv + semprepresente[i];
+				parti[i] = parti[i].Replace(",", ";");
+		  		conv = conv + parti[i];
             }
             try
             {
-				File.WriteAllText(location1, conv);
+				File.WriteAllText(percorsoFile, conv);
 			}
 			catch (IOException)
 			{
@@ -782,28 +768,28 @@ namespace rF2SMMonitor
 		}
 		static private void SalvaSettingsSuPercorso(String valor)
         {
-			String[] semprepresente = valor.Split(';');
-			semprepresente[0] = MakeValidFileName(semprepresente[0]);
-			string location1 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/settings/" + semprepresente[0]+ ".json");
-			if (!File.Exists(location1))
+			String[] parti = valor.Split(';');
+			parti[0] = MakeValidFileName(parti[0]);
+			string percorsoFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/settings/" + parti[0]+ ".json");
+			if (!File.Exists(percorsoFile))
             {
-	                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(location1));
-	                File.Create(location1).Close();
+	                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(percorsoFile));
+	                File.Create(percorsoFile).Close();
             }
-			String[] strFileContent = File.ReadAllLines(location1);
+			String[] strFileContent = File.ReadAllLines(percorsoFile);
 			String conv = "";
-            for (int i = 1; i < semprepresente.Length; i++)
+            for (int i = 1; i < parti.Length; i++)
             {
 				if (i > 1)
 				{
 		      		conv = conv + "\n";
 		  		}
-				semprepresente[i] = semprepresente[i].Replace(",", ";");
-		  		conv = conv + semprepresente[i];
+				parti[i] = parti[i].Replace(",", ";");
+		  		conv = conv + parti[i];
             }
             try
             {
-				File.WriteAllText(location1, conv);
+				File.WriteAllText(percorsoFile, conv);
 			}
 			catch (IOException)
 			{
@@ -813,16 +799,16 @@ namespace rF2SMMonitor
 		static private String PrendiGommeSuDrive(String percorso) 
         {
             percorso = MakeValidFileName(percorso);
-            string location1 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/gomme/" + percorso+ ".json");
-            if (!File.Exists(location1))
+            string percorsoFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/gomme/" + percorso+ ".json");
+            if (!File.Exists(percorsoFile))
             {
-	                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(location1));
-	                File.Create(location1).Close();
+	                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(percorsoFile));
+	                File.Create(percorsoFile).Close();
             }
 			String  body = "";
 			try
 			{
-			IEnumerable<String> contents = File.ReadLines(location1);
+			IEnumerable<String> contents = File.ReadLines(percorsoFile);
 			
 			int riga = 0;
 			foreach (String linea in contents){
@@ -844,16 +830,16 @@ namespace rF2SMMonitor
 		static private String PrendiSettingsSuDrive(String percorso)
         {
             percorso = MakeValidFileName(percorso);
-            string location1 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/settings/" + percorso+ ".json");
-            if (!File.Exists(location1))
+            string percorsoFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/settings/" + percorso+ ".json");
+            if (!File.Exists(percorsoFile))
             {
-	                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(location1));
-	                File.Create(location1).Close();
+	                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(percorsoFile));
+	                File.Create(percorsoFile).Close();
             }
 			String  body = "";
 			try
 			{ 
-			IEnumerable<String> contents = File.ReadLines(location1);
+			IEnumerable<String> contents = File.ReadLines(percorsoFile);
 			
 			int riga = 0;
 			foreach (String linea in contents){
@@ -874,16 +860,16 @@ namespace rF2SMMonitor
         }
 		static private String[] PrendilistaSuDrive() 
         {
-			 string location1 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/gomme/");
+			 string percorsoFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "data/gomme/");
 			 
-			if (!File.Exists(location1))
+			if (!File.Exists(percorsoFile))
 			{
-			  Directory.CreateDirectory(System.IO.Path.GetDirectoryName(location1));
+			  Directory.CreateDirectory(System.IO.Path.GetDirectoryName(percorsoFile));
 			}
-			String[] filePaths = System.IO.Directory.GetFiles(location1); 
+			String[] filePaths = System.IO.Directory.GetFiles(percorsoFile); 
 			for (int i=0;i < filePaths.Length;i++)
 			{
-				filePaths[i] = filePaths[i].Replace(location1,"");
+				filePaths[i] = filePaths[i].Replace(percorsoFile,"");
 				filePaths[i] = filePaths[i].Replace(".json","");	
 			}     
 			return filePaths;
@@ -962,7 +948,7 @@ namespace rF2SMMonitor
 				}
 				if (serveModifica == 1 && MainForm.connected)
 				{
-					String valore = new StreamReader(((HttpWebResponse)((HttpWebRequest)WebRequest.Create("http://localhost:" + MainForm.portaWEBUI.ToString() + "/rest/watch/standings")).GetResponse()).GetResponseStream(), Encoding.UTF8)
+					String valore = new StreamReader(WebRequest.Create("http://localhost:" + MainForm.portaWEBUI.ToString() + "/rest/watch/standings").GetResponse().GetResponseStream(), Encoding.UTF8)
 						.LeggiEChiudi();
 					valore = valore.Replace("\"", "");
 					string[] separatore = new string[] { "},{" };
@@ -1094,8 +1080,7 @@ namespace rF2SMMonitor
         }
 		public static void AvviaServer()
 		{
-			String SocketWeb;
-			SocketWeb = "ws://0.0.0.0:" + MainForm.portaSocket;
+			String SocketWeb = "ws://0.0.0.0:" + MainForm.portaSocket;
 			var Socket = new Fleck.WebSocketServer(SocketWeb, true);
 			Socket.Start(conn =>
 			{
@@ -1129,7 +1114,6 @@ namespace rF2SMMonitor
 				};
 				conn.OnClose = () =>
 				{
-					int pos = connection.IndexOf(conn);
 					lock (connection) connection.Remove(conn);
 					Console.WriteLine("Connection Closed");
 					if (MainForm.threadGeneralComm.ThreadState == System.Threading.ThreadState.Stopped)
@@ -1139,12 +1123,10 @@ namespace rF2SMMonitor
 								}
 				};
 			});
-			String SocketWeb2;
-			
-			SocketWeb2 = "ws://127.0.0.1:" + MainForm.portaSocket2;
+			String SocketWeb2 = "ws://127.0.0.1:" + MainForm.portaSocket2;
 		
-			var SocketTrim = new Fleck.WebSocketServer(SocketWeb2, true);
-			SocketTrim.Start(conn =>
+			var Socket2 = new Fleck.WebSocketServer(SocketWeb2, true);
+			Socket2.Start(conn =>
 			{
 				conn.OnOpen = () =>
 				{
