@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using rF2SMMonitor;
 
 
 
@@ -41,11 +40,11 @@ namespace rF2SMMonitor
         {
             MainForm.dg_message = this.titleTextBox.Text + Resources2.C() + this.messageTextBox.Text;
 
-            // MainForm.e runs after ng seconds on a thread-pool thread, not the UI thread, and
-            // this form is already closed by then.
+            // MainForm.cancellaMessaggioDG runs after ng seconds on a thread-pool thread, not the UI
+            // thread, and this form is already closed by then.
             System.Threading.Tasks.Task.Delay(new TimeSpan(0, 0, MainForm.ng)).ContinueWith((task =>
             {
-                MainForm.e();
+                MainForm.cancellaMessaggioDG();
             }));
             this.Close();
         }

@@ -185,7 +185,7 @@ namespace rF2SMMonitor
         }
 
         // The race director's message has had its time.
-        public static void e()
+        public static void cancellaMessaggioDG()
         {
             dg_message = "";
         }
