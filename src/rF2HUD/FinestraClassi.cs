@@ -110,9 +110,9 @@ namespace rF2HUD {
                 // An existing key is overwritten in place. A new key is added through
                 // MainForm.modificaContenutiFileImpostazioni.
                 if (MainForm.contenutoFile.ContainsKey(label.Text)) {
-                    MainForm.contenutoFile[label.Text] = argb.ToString() ?? Resources2.a();
+                    MainForm.contenutoFile[label.Text] = argb.ToString();
                 } else {
-                    MainForm.modificaContenutiFileImpostazioni(label.Text, argb.ToString() ?? Resources2.a());
+                    MainForm.modificaContenutiFileImpostazioni(label.Text, argb.ToString());
                 }
                 // The file is written before the button repaints. If writing throws, the settings
                 // already hold the new value but the button still shows the old one.

@@ -28,8 +28,7 @@ namespace rF2HUD
           // An entry with no '-' is taken as a name alone and gets the default country.
           if (nomePilota.Length == 1)
           {
-            nomePilota = new string[] { null, nomePilota[0] };
-            nomePilota[0] = Resources2.a();
+            nomePilota = new string[] { Resources2.a(), nomePilota[0] };
           }
 
           if (cont == 0)

@@ -33,7 +33,7 @@ namespace rF2SMMonitor
         public global::System.Windows.Forms.Label label7;
         public global::System.Windows.Forms.Button button11;
         public global::System.Windows.Forms.Label label8;
-        private global::System.Windows.Forms.GroupBox ln;
+        private global::System.Windows.Forms.GroupBox groupBox6;
         public global::System.Windows.Forms.GroupBox groupBox8;
         public global::System.Windows.Forms.Button button15;
         public global::System.Windows.Forms.Label label11;
@@ -46,7 +46,7 @@ namespace rF2SMMonitor
         public global::System.Windows.Forms.Button button13;
         public global::System.Windows.Forms.Button button14;
         public global::System.Windows.Forms.Label label10;
-        private global::System.Windows.Forms.GroupBox lo;
+        private global::System.Windows.Forms.GroupBox groupBox9;
         public global::System.Windows.Forms.GroupBox groupBox11;
         public global::System.Windows.Forms.Button button21;
         public global::System.Windows.Forms.Label label15;
@@ -92,25 +92,25 @@ namespace rF2SMMonitor
             }
         }
         
-        void Label2Click(object p, global::System.EventArgs q) { }
-        void PosWidthValueChanged(object p, global::System.EventArgs q) { }
-        void Button3Click(object p, global::System.EventArgs q)
+        void Label2Click(object sender, global::System.EventArgs e) { }
+        void PosWidthValueChanged(object sender, global::System.EventArgs e) { }
+        void Button3Click(object sender, global::System.EventArgs e)
         {
-            string r = textBoxCampionato.Text.Replace(Resources2.s(), Resources2.B());
-            if (r == Resources2.a()) { return; }
-            r = Program.MakeValidFileName(r);
-            string path = global::System.IO.Path.Combine(global::System.IO.Path.GetDirectoryName(global::System.Windows.Forms.Application.ExecutablePath), Resources2.r() + r + Resources2.S());
+            string nomeTema = textBoxCampionato.Text.Replace(Resources2.s(), Resources2.B());
+            if (nomeTema == Resources2.a()) { return; }
+            nomeTema = Program.MakeValidFileName(nomeTema);
+            string path = global::System.IO.Path.Combine(global::System.IO.Path.GetDirectoryName(global::System.Windows.Forms.Application.ExecutablePath), Resources2.r() + nomeTema + Resources2.S());
             if (!global::System.IO.File.Exists(path))
             {
                 global::System.IO.Directory.CreateDirectory(global::System.IO.Path.GetDirectoryName(path));
                 using (global::System.IO.FileStream fs = global::System.IO.File.Create(path)) { }
             }
-            if (!comboBox1.Items.Contains(r)) { comboBox1.Items.Add(r); }
-            comboBox1.SelectedItem = r;
+            if (!comboBox1.Items.Contains(nomeTema)) { comboBox1.Items.Add(nomeTema); }
+            comboBox1.SelectedItem = nomeTema;
             textBoxCampionato.Text = Resources2.a();
         }
-        void Label4Click(object p, global::System.EventArgs q) { }
-        void Button5Click(object p, global::System.EventArgs q)
+        void Label4Click(object sender, global::System.EventArgs e) { }
+        void Button5Click(object sender, global::System.EventArgs e)
         {
             scriviFileTema();
         }
@@ -215,7 +215,7 @@ namespace rF2SMMonitor
 
             text += Resources2.ao();
 
-            text = text.Replace(Resources2.aP(), Resources2.aP()); text = text.Replace(Resources2.ap(), Resources2.aQ()); text = text.Replace(Resources2.T(), Resources2.aq());
+            text = text.Replace(Resources2.ap(), Resources2.aQ()); text = text.Replace(Resources2.T(), Resources2.aq());
 
             try { global::System.IO.File.WriteAllText(filePath, text); } catch (global::System.IO.IOException) { }
 
@@ -231,39 +231,39 @@ namespace rF2SMMonitor
             }
         }
         
-        void Button1Click(object p, global::System.EventArgs q)
+        void Button1Click(object sender, global::System.EventArgs e)
         {
             this.prendicolore(button1);
         }
         
-        void Button2Click(object p, global::System.EventArgs q)
+        void Button2Click(object sender, global::System.EventArgs e)
         {
             this.prendicolore(this.button2);
         }
         
-        void Button6Click(object p, global::System.EventArgs q) { button2.BackColor = global::System.Drawing.Color.Transparent; }
-        void Button7Click(object p, global::System.EventArgs q) { button1.BackColor = global::System.Drawing.Color.Transparent; }
-        void Button9Click(object p, global::System.EventArgs q) { this.prendicolore(button9); }
-        void Button8Click(object p, global::System.EventArgs q) { button9.BackColor = global::System.Drawing.Color.Transparent; }
-        void Button10Click(object p, global::System.EventArgs q) { this.prendicolore(button10); }
-        void Label8Click(object p, global::System.EventArgs q) { }
-        void Button11Click(object p, global::System.EventArgs q) { this.prendicolore(button11); }
-        void Button12Click(object p, global::System.EventArgs q) { this.prendicolore(button12); }
-        void Button14Click(object p, global::System.EventArgs q) { this.prendicolore(button14); }
-        void Button13Click(object p, global::System.EventArgs q) { button14.BackColor = global::System.Drawing.Color.Transparent; }
-        void Button15Click(object p, global::System.EventArgs q) { this.prendicolore(button15); }
-        void Button17Click(object p, global::System.EventArgs q) { this.prendicolore(button17); }
-        void Button16Click(object p, global::System.EventArgs q) { button17.BackColor = global::System.Drawing.Color.Transparent; }
-        void Button22Click(object p, global::System.EventArgs q) { button23.BackColor = global::System.Drawing.Color.Transparent; }
-        void Button23Click(object p, global::System.EventArgs q) { this.prendicolore(button23); }
-        void Button21Click(object p, global::System.EventArgs q) { this.prendicolore(button21); }
-        void Button19Click(object p, global::System.EventArgs q) { button20.BackColor = global::System.Drawing.Color.Transparent; }
-        void Button20Click(object p, global::System.EventArgs q) { this.prendicolore(button20); }
-        void Button18Click(object p, global::System.EventArgs q) { this.prendicolore(button18); }
-        void Button25Click(object p, global::System.EventArgs q) { button26.BackColor = global::System.Drawing.Color.Transparent; }
-        void Button26Click(object p, global::System.EventArgs q) { this.prendicolore(button26); }
-        void Button24Click(object p, global::System.EventArgs q) { this.prendicolore(button24); }
-        void ComboBox1SelectedIndexChanged(object p, global::System.EventArgs q)
+        void Button6Click(object sender, global::System.EventArgs e) { button2.BackColor = global::System.Drawing.Color.Transparent; }
+        void Button7Click(object sender, global::System.EventArgs e) { button1.BackColor = global::System.Drawing.Color.Transparent; }
+        void Button9Click(object sender, global::System.EventArgs e) { this.prendicolore(button9); }
+        void Button8Click(object sender, global::System.EventArgs e) { button9.BackColor = global::System.Drawing.Color.Transparent; }
+        void Button10Click(object sender, global::System.EventArgs e) { this.prendicolore(button10); }
+        void Label8Click(object sender, global::System.EventArgs e) { }
+        void Button11Click(object sender, global::System.EventArgs e) { this.prendicolore(button11); }
+        void Button12Click(object sender, global::System.EventArgs e) { this.prendicolore(button12); }
+        void Button14Click(object sender, global::System.EventArgs e) { this.prendicolore(button14); }
+        void Button13Click(object sender, global::System.EventArgs e) { button14.BackColor = global::System.Drawing.Color.Transparent; }
+        void Button15Click(object sender, global::System.EventArgs e) { this.prendicolore(button15); }
+        void Button17Click(object sender, global::System.EventArgs e) { this.prendicolore(button17); }
+        void Button16Click(object sender, global::System.EventArgs e) { button17.BackColor = global::System.Drawing.Color.Transparent; }
+        void Button22Click(object sender, global::System.EventArgs e) { button23.BackColor = global::System.Drawing.Color.Transparent; }
+        void Button23Click(object sender, global::System.EventArgs e) { this.prendicolore(button23); }
+        void Button21Click(object sender, global::System.EventArgs e) { this.prendicolore(button21); }
+        void Button19Click(object sender, global::System.EventArgs e) { button20.BackColor = global::System.Drawing.Color.Transparent; }
+        void Button20Click(object sender, global::System.EventArgs e) { this.prendicolore(button20); }
+        void Button18Click(object sender, global::System.EventArgs e) { this.prendicolore(button18); }
+        void Button25Click(object sender, global::System.EventArgs e) { button26.BackColor = global::System.Drawing.Color.Transparent; }
+        void Button26Click(object sender, global::System.EventArgs e) { this.prendicolore(button26); }
+        void Button24Click(object sender, global::System.EventArgs e) { this.prendicolore(button24); }
+        void ComboBox1SelectedIndexChanged(object sender, global::System.EventArgs e)
         {
 
             string selectedTema = comboBox1.SelectedItem.ToString();
@@ -276,7 +276,7 @@ namespace rF2SMMonitor
             }
             try
             {
-                global::System.Collections.Generic.IEnumerable<string> lines = global::System.IO.File.ReadLines( filePath ); ;
+                global::System.Collections.Generic.IEnumerable<string> lines = global::System.IO.File.ReadLines( filePath );
                 azzeraColori();
                 foreach (string line in lines)
                 {
@@ -285,29 +285,29 @@ namespace rF2SMMonitor
                         global::System.Console.WriteLine(line);
                         
                         if (line.Contains(Resources2.t())) { posWidth.Value = int.Parse(line.Replace(Resources2.t(), Resources2.a()).Replace(Resources2.@as(), Resources2.a()).Replace(Resources2.ar(), Resources2.a())); }
-                        if (line.Contains(Resources2.aT())) { string[] co = line.Replace(Resources2.u(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Replace(Resources2.aU(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button1.BackColor = stra; }
+                        if (line.Contains(Resources2.aT())) { string[] co = line.Replace(Resources2.u(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Replace(Resources2.aU(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button1.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
                         if (line.Contains(Resources2.W())) { posnWidth.Value = int.Parse(line.Replace(Resources2.W(), Resources2.a()).Replace(Resources2.@as(), Resources2.a()).Replace(Resources2.ar(), Resources2.a())); }
                         if (line.Contains(Resources2.au()))
                         {
                             string testostr = line.Replace(Resources2.X(), Resources2.a()).Replace(Resources2.aV(), Resources2.a()).Replace(Resources2.ar(), Resources2.a());
                             this.textBox1.Text = testostr;
                         }
-                        if (line.Contains(Resources2.av())) { string[] co = line.Replace(Resources2.w(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button2.BackColor = stra; }
-                        if (line.Contains(Resources2.aW())) { string[] co = line.Replace(Resources2.Y(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button11.BackColor = stra; }
-                        if (line.Contains(Resources2.aw())) { string[] co = line.Replace(Resources2.y(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button9.BackColor = stra; }
-                        if (line.Contains(Resources2.aX())) { string[] co = line.Replace(Resources2.Z(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button10.BackColor = stra; }
-                        if (line.Contains(Resources2.ax())) { string[] co = line.Replace(Resources2.z(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button14.BackColor = stra; }
+                        if (line.Contains(Resources2.av())) { string[] co = line.Replace(Resources2.w(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button2.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
+                        if (line.Contains(Resources2.aW())) { string[] co = line.Replace(Resources2.Y(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button11.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
+                        if (line.Contains(Resources2.aw())) { string[] co = line.Replace(Resources2.y(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button9.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
+                        if (line.Contains(Resources2.aX())) { string[] co = line.Replace(Resources2.Z(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button10.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
+                        if (line.Contains(Resources2.ax())) { string[] co = line.Replace(Resources2.z(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button14.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
 
-                        if (line.Contains(Resources2.aY())) { string[] co = line.Replace(Resources2.aB(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button12.BackColor = stra; }
-                        if (line.Contains(Resources2.ay())) { string[] co = line.Replace(Resources2.ac(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button17.BackColor = stra; }
-                        if (line.Contains(Resources2.aZ())) { string[] co = line.Replace(Resources2.aE(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button15.BackColor = stra; }
-                        if (line.Contains(Resources2.az())) { string[] co = line.Replace(Resources2.af(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button23.BackColor = stra; }
+                        if (line.Contains(Resources2.aY())) { string[] co = line.Replace(Resources2.aB(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button12.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
+                        if (line.Contains(Resources2.ay())) { string[] co = line.Replace(Resources2.ac(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button17.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
+                        if (line.Contains(Resources2.aZ())) { string[] co = line.Replace(Resources2.aE(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button15.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
+                        if (line.Contains(Resources2.az())) { string[] co = line.Replace(Resources2.af(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button23.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
 
-                        if (line.Contains(Resources2.BA())) { string[] co = line.Replace(Resources2.aJ(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button21.BackColor = stra; }
-                        if (line.Contains(Resources2.Ba())) { string[] co = line.Replace(Resources2.am(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button20.BackColor = stra; }
-                        if (line.Contains(Resources2.BB())) { string[] co = line.Replace(Resources2.aN(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button18.BackColor = stra; }
-                        if (line.Contains(Resources2.Bb())) { string[] co = line.Replace(Resources2.an(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button26.BackColor = stra; }
-                        if (line.Contains(Resources2.BC())) { string[] co = line.Replace(Resources2.aO(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); global::System.Drawing.Color stra = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); button24.BackColor = stra; }
+                        if (line.Contains(Resources2.BA())) { string[] co = line.Replace(Resources2.aJ(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button21.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
+                        if (line.Contains(Resources2.Ba())) { string[] co = line.Replace(Resources2.am(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button20.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
+                        if (line.Contains(Resources2.BB())) { string[] co = line.Replace(Resources2.aN(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button18.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
+                        if (line.Contains(Resources2.Bb())) { string[] co = line.Replace(Resources2.an(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button26.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
+                        if (line.Contains(Resources2.BC())) { string[] co = line.Replace(Resources2.aO(), Resources2.a()).Replace(Resources2.ar(), Resources2.a()).Replace(Resources2.at(), Resources2.a()).Split(new char[] { ',' }); int alpha = int.Parse(co[3]), red = int.Parse(co[0]), green = int.Parse(co[1]), blue = int.Parse(co[2]); button24.BackColor = global::System.Drawing.Color.FromArgb(alpha, red, green, blue); }
                     }
                 }
             }
@@ -335,7 +335,7 @@ namespace rF2SMMonitor
             button26.BackColor = global::System.Drawing.Color.Transparent;
             button24.BackColor = global::System.Drawing.Color.Transparent;
         }
-        void Button4Click(object p, global::System.EventArgs q)
+        void Button4Click(object sender, global::System.EventArgs e)
         {	
             string selectedTema = comboBox1.SelectedItem.ToString();
             string filePath = global::System.IO.Path.Combine(global::System.IO.Path.GetDirectoryName(global::System.Windows.Forms.Application.ExecutablePath), Resources2.r() + selectedTema + Resources2.S());
@@ -348,7 +348,7 @@ namespace rF2SMMonitor
                 }
                 else { global::System.Console.WriteLine(Resources2.BD()); }
             }
-            catch (global::System.IO.IOException o) { global::System.Console.WriteLine(o.Message); }
+            catch (global::System.IO.IOException ex) { global::System.Console.WriteLine(ex.Message); }
             caricaTemi();
         }
 
@@ -393,7 +393,7 @@ namespace rF2SMMonitor
             this.colorDialog1 = new global::System.Windows.Forms.ColorDialog();
             this.textBox1 = new global::System.Windows.Forms.TextBox();
             this.button5 = new global::System.Windows.Forms.Button();
-            this.ln = new global::System.Windows.Forms.GroupBox();
+            this.groupBox6 = new global::System.Windows.Forms.GroupBox();
             this.groupBox8 = new global::System.Windows.Forms.GroupBox();
             this.button15 = new global::System.Windows.Forms.Button();
             this.label11 = new global::System.Windows.Forms.Label();
@@ -406,7 +406,7 @@ namespace rF2SMMonitor
             this.button13 = new global::System.Windows.Forms.Button();
             this.button14 = new global::System.Windows.Forms.Button();
             this.label10 = new global::System.Windows.Forms.Label();
-            this.lo = new global::System.Windows.Forms.GroupBox();
+            this.groupBox9 = new global::System.Windows.Forms.GroupBox();
             this.groupBox11 = new global::System.Windows.Forms.GroupBox();
             this.button21 = new global::System.Windows.Forms.Button();
             this.label15 = new global::System.Windows.Forms.Label();
@@ -432,10 +432,10 @@ namespace rF2SMMonitor
             ((System.ComponentModel.ISupportInitialize)(this.posnWidth)).BeginInit();
             this.groupBox3.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.posWidth)).BeginInit();
-            this.ln.SuspendLayout();
+            this.groupBox6.SuspendLayout();
             this.groupBox8.SuspendLayout();
             this.groupBox7.SuspendLayout();
-            this.lo.SuspendLayout();
+            this.groupBox9.SuspendLayout();
             this.groupBox11.SuspendLayout();
             this.groupBox10.SuspendLayout();
             this.groupBox12.SuspendLayout();
@@ -747,17 +747,17 @@ namespace rF2SMMonitor
             this.button5.UseVisualStyleBackColor = true;
             this.button5.Click += new global::System.EventHandler(this.Button5Click);
             // 
-            // ln
+            // groupBox6
             // 
-            this.ln.BackColor = global::System.Drawing.SystemColors.ButtonFace;
-            this.ln.Controls.Add(this.groupBox8);
-            this.ln.Controls.Add(this.groupBox7);
-            this.ln.Location = new global::System.Drawing.Point(12, 274);
-            this.ln.Name = Resources2.Bs();
-            this.ln.Size = new global::System.Drawing.Size(434, 132);
-            this.ln.TabIndex = 20;
-            this.ln.TabStop = false;
-            this.ln.Text = Resources2.BT();
+            this.groupBox6.BackColor = global::System.Drawing.SystemColors.ButtonFace;
+            this.groupBox6.Controls.Add(this.groupBox8);
+            this.groupBox6.Controls.Add(this.groupBox7);
+            this.groupBox6.Location = new global::System.Drawing.Point(12, 274);
+            this.groupBox6.Name = Resources2.Bs();
+            this.groupBox6.Size = new global::System.Drawing.Size(434, 132);
+            this.groupBox6.TabIndex = 20;
+            this.groupBox6.TabStop = false;
+            this.groupBox6.Text = Resources2.BT();
             // 
             // groupBox8
             // 
@@ -879,18 +879,18 @@ namespace rF2SMMonitor
             this.label10.TabIndex = 3;
             this.label10.Text = Resources2.Bi();
             // 
-            // lo
+            // groupBox9
             // 
-            this.lo.BackColor = global::System.Drawing.SystemColors.ButtonFace;
-            this.lo.Controls.Add(this.groupBox12);
-            this.lo.Controls.Add(this.groupBox10);
-            this.lo.Controls.Add(this.groupBox11);
-            this.lo.Location = new global::System.Drawing.Point(458, 274);
-            this.lo.Name = Resources2.ba();
-            this.lo.Size = new global::System.Drawing.Size(430, 234);
-            this.lo.TabIndex = 21;
-            this.lo.TabStop = false;
-            this.lo.Text = Resources2.bB();
+            this.groupBox9.BackColor = global::System.Drawing.SystemColors.ButtonFace;
+            this.groupBox9.Controls.Add(this.groupBox12);
+            this.groupBox9.Controls.Add(this.groupBox10);
+            this.groupBox9.Controls.Add(this.groupBox11);
+            this.groupBox9.Location = new global::System.Drawing.Point(458, 274);
+            this.groupBox9.Name = Resources2.ba();
+            this.groupBox9.Size = new global::System.Drawing.Size(430, 234);
+            this.groupBox9.TabIndex = 21;
+            this.groupBox9.TabStop = false;
+            this.groupBox9.Text = Resources2.bB();
             // 
             // groupBox11
             // 
@@ -1079,8 +1079,8 @@ namespace rF2SMMonitor
             this.AutoSize = true;
             this.AutoSizeMode = global::System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ClientSize = new global::System.Drawing.Size(975, 590);
-            this.Controls.Add(this.lo);
-            this.Controls.Add(this.ln);
+            this.Controls.Add(this.groupBox9);
+            this.Controls.Add(this.groupBox6);
             this.Controls.Add(this.button5);
             this.Controls.Add(this.textBox1);
             this.Controls.Add(this.button4);
@@ -1102,12 +1102,12 @@ namespace rF2SMMonitor
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.posWidth)).EndInit();
-            this.ln.ResumeLayout(false);
+            this.groupBox6.ResumeLayout(false);
             this.groupBox8.ResumeLayout(false);
             this.groupBox8.PerformLayout();
             this.groupBox7.ResumeLayout(false);
             this.groupBox7.PerformLayout();
-            this.lo.ResumeLayout(false);
+            this.groupBox9.ResumeLayout(false);
             this.groupBox11.ResumeLayout(false);
             this.groupBox11.PerformLayout();
             this.groupBox10.ResumeLayout(false);
